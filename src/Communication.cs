@@ -57,7 +57,9 @@ namespace VelneVex
         {
             //实例化 UDP 并初始化
             UdpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            UdpBroadIP_Port = new IPEndPoint(IPAddress.Broadcast, BroadPort);
+            // PRINTER_BROADCAST, when set, names the address searched instead of 255.255.255.255.
+            string BroadAddr = Environment.GetEnvironmentVariable("PRINTER_BROADCAST");
+            UdpBroadIP_Port = new IPEndPoint(string.IsNullOrEmpty(BroadAddr) ? IPAddress.Broadcast : IPAddress.Parse(BroadAddr), BroadPort);
             UdpLocalIP_Port = new IPEndPoint(IPAddress.Any, LocalPort);
 
             try
