@@ -217,6 +217,9 @@ namespace VelneVex {
         }
         try{
           ComState = CommunicationInstance.UdpRecv(ref RecvFrame,ref RecvFrameLen);
+          if (ComState < 0) {
+            continue;
+          }
 
           // Checked after the receive so a full array still drains the socket until the timeout.
           if (NetParaArrayIndex >= NetParaArray.Length) {
