@@ -135,6 +135,8 @@ namespace VelneVex
             this.toolStripButton_About.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton_About.ToolTipText = "帮助信息";
             this.toolStripButton_About.Click += new System.EventHandler(this.toolStripButton_About_Click);
+            this.toolStripButton_About.MouseEnter += new System.EventHandler(this.toolStripButton_About_MouseEnter);
+            this.toolStripButton_About.MouseLeave += new System.EventHandler(this.toolStripButton_MouseLeave);
             // 
             // contextMenuStrip_ListView
             // 
@@ -143,6 +145,7 @@ namespace VelneVex
             this.ToolStripMenuItem_ContextMenuStrip_Settings});
             this.contextMenuStrip_ListView.Name = "contextMenuStrip1_ListView";
             this.contextMenuStrip_ListView.Size = new System.Drawing.Size(216, 76);
+            this.contextMenuStrip_ListView.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_ListView_Opening);
             // 
             // ToolStripMenuItem_ContexMenuStrip_PrintTest
             // 
