@@ -68,9 +68,28 @@ namespace VelneVex.Tests
             return (T)Main.Invoke(Get);
         }
 
+        /// <summary>
+        /// Calls a method of Owner that is not public, such as a handler or an OnXxx raiser.
+        /// </summary>
+        public static void Call(object Owner, string Method, params object[] Args)
+        {
+            Owner.GetType().GetMethod(Method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Owner, Args);
+        }
+
         public void Click(string Button)
         {
             Post(Main, () => Member<ToolStripItem>(Main, Button).PerformClick());
+        }
+
+        public void Search()
+        {
+            Click("toolStripButton_Search");
+            WaitForSearchEnd();
+        }
+
+        public void Select(int Row)
+        {
+            Read(() => Main.listView_Device.Items[Row].Selected = true);
         }
 
         public T WaitForForm<T>() where T : Form
