@@ -59,20 +59,23 @@ namespace VelneVex
             propertyGrid_Attribute.SelectedObject = AttributeInstance;
         }
 
+        /// <summary>
+        /// A heartbeat round every 5 s, longer than the 3 s that Printer.HeartPrinter waits for
+        /// answers.
+        /// </summary>
         private void HeartTimerStart()
         {
-
+            HeartTimerStart(5000, 5000);
         }
 
         private void HeartTimerStart(int DueTime, int Period)
         {
-
-
+            TimerHeart.Change(DueTime, Period);
         }
 
         private void HeartTimerStop()
         {
-
+            TimerHeart.Change(-1, -1);
         }
 
         /// <summary>

@@ -55,6 +55,20 @@ namespace VelneVex.Tests
         }
 
         [Fact]
+        public void HeartbeatDropsAPrinterThatStopsAnsweringAndKeepsTheSelection()
+        {
+            using (StandInPrinters Printers = new StandInPrinters("127.0.0.11", "127.0.0.12"))
+            {
+                Window.Search();
+                Window.Select(1);
+                Printers.Printers[0].Stop();
+                Assert.True(WaitFor(() => Window.Rows().Length == 1), "the row stayed");
+                Assert.Equal(new[] { "1", "127.0.0.12" }, new[] { Window.Rows()[0][0], Window.Rows()[0][3] });
+                Assert.True(Window.Read(() => Window.Main.listView_Device.Items[0].Selected));
+            }
+        }
+
+        [Fact]
         public void SelectingARowShowsItsPrinterInThePropertyGrid()
         {
             using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
