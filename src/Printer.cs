@@ -619,6 +619,10 @@ namespace VelneVex {
                 try
                 {
                     ComState = CommunicationInstance.UdpRecv(ref RecvFrame, ref RecvFrameLen);
+                    if (ComState < 0)
+                    {
+                        continue;
+                    }
 
                     if (NetParaArrayIndex >= NetParaArray.Length)
                     {

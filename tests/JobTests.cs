@@ -69,6 +69,39 @@ namespace VelneVex.Tests
         }
 
         [Fact]
+        public void PrinterThatAnswersTheHeartbeatLateStaysListed()
+        {
+            // Answers every search 200 ms late, as across a real network.
+            StandInPrinter Late = new StandInPrinter(1, "127.0.0.11");
+            int Answered = 0;
+            using (Socket Fake = StandInPrinter.OpenUdp(IPAddress.Any))
+            {
+                new Thread(() =>
+                {
+                    byte[] Buf = new byte[512];
+                    EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
+                    try
+                    {
+                        while (true)
+                        {
+                            Fake.ReceiveFrom(Buf, ref Sender);
+                            Thread.Sleep(200);
+                            Fake.SendTo(Late.SearchReply(), Sender);
+                            Answered++;
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }).Start();
+                Window.Search();
+                Assert.True(WaitFor(() => Answered >= 3), "no heartbeat");
+                Thread.Sleep(3500);
+                Assert.Single(Window.Rows());
+            }
+            Late.Stop();
+        }
+
+        [Fact]
         public void SelectingARowShowsItsPrinterInThePropertyGrid()
         {
             using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
