@@ -576,10 +576,8 @@ namespace VelneVex
             else
             {
                 HeartTimerStop();
-                if (Printer.GetHeartStatus() != Heart_Status.Heart_Idle)
-                {               
-                    Printer.EndHeartPrinter(ref NetParaArray);
-                }
+                // A round stays Heart_Idle until its first answer, so it is ended whatever its status.
+                Printer.EndHeartPrinter(ref NetParaArray);
 
                 // PrinterArray and NetParaArray have the same length, Printer_Max_Num.
                 for (i = 0; i < PrinterArray.Length; i++)

@@ -102,6 +102,22 @@ namespace VelneVex.Tests
         }
 
         [Fact]
+        public void SearchDuringAHeartbeatRoundThatNobodyAnswersKeepsItsPrinters()
+        {
+            using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
+            {
+                Window.Search();
+            }
+            // The heartbeat's first round starts 5 s after the search, and nobody answers it.
+            Thread.Sleep(5500);
+            using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
+            {
+                Window.Search();
+                Assert.Equal(2, Window.Rows().Length);
+            }
+        }
+
+        [Fact]
         public void SelectingARowShowsItsPrinterInThePropertyGrid()
         {
             using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
