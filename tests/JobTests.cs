@@ -74,31 +74,37 @@ namespace VelneVex.Tests
             // Answers every search 200 ms late, as across a real network.
             StandInPrinter Late = new StandInPrinter(1, "127.0.0.11");
             int Answered = 0;
-            using (Socket Fake = StandInPrinter.OpenUdp(IPAddress.Any))
+            try
             {
-                new Thread(() =>
+                using (Socket Fake = StandInPrinter.OpenUdp(IPAddress.Any))
                 {
-                    byte[] Buf = new byte[512];
-                    EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
-                    try
+                    new Thread(() =>
                     {
-                        while (true)
+                        byte[] Buf = new byte[512];
+                        EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
+                        try
                         {
-                            Fake.ReceiveFrom(Buf, ref Sender);
-                            Thread.Sleep(200);
-                            Fake.SendTo(Late.SearchReply(), Sender);
-                            Answered++;
+                            while (true)
+                            {
+                                Fake.ReceiveFrom(Buf, ref Sender);
+                                Thread.Sleep(200);
+                                Fake.SendTo(Late.SearchReply(), Sender);
+                                Answered++;
+                            }
                         }
-                    }
-                    catch (SocketException) { }
-                    catch (ObjectDisposedException) { }
-                }).Start();
-                Window.Search();
-                Assert.True(WaitFor(() => Answered >= 3), "no heartbeat");
-                Thread.Sleep(3500);
-                Assert.Single(Window.Rows());
+                        catch (SocketException) { }
+                        catch (ObjectDisposedException) { }
+                    }).Start();
+                    Window.Search();
+                    Assert.True(WaitFor(() => Answered >= 3), "no heartbeat");
+                    Thread.Sleep(3500);
+                    Assert.Single(Window.Rows());
+                }
             }
-            Late.Stop();
+            finally
+            {
+                Late.Stop();
+            }
         }
 
         [Fact]
