@@ -26,35 +26,21 @@ namespace VelneVex.Stubs
             {
                 Printers.Add(new StandInPrinter(i + 1, Addresses[i]));
             }
-            new Thread(SearchLoop) { IsBackground = true }.Start();
+            StandInPrinter.Listen(SearchSocket, AnswerSearch);
         }
 
-        private void SearchLoop()
+        private void AnswerSearch(byte[] Buf, int Len, EndPoint Sender)
         {
-            byte[] Buf = new byte[1024];
-            EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
-            while (true)
+            if (StandInPrinter.Command(Buf, Len) != 0x20)
             {
-                int Len;
-                try
+                return;
+            }
+            foreach (StandInPrinter Printer in Printers.ToArray())
+            {
+                if (Printer.Running)
                 {
-                    Len = SearchSocket.ReceiveFrom(Buf, ref Sender);
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                if (StandInPrinter.Command(Buf, Len) != 0x20)
-                {
-                    continue;
-                }
-                foreach (StandInPrinter Printer in Printers.ToArray())
-                {
-                    if (Printer.Running)
-                    {
-                        Console.WriteLine(Printer.IPAddr + ": search from " + Sender);
-                        SearchSocket.SendTo(Printer.SearchReply(), Sender);
-                    }
+                    Console.WriteLine(Printer.IPAddr + ": search from " + Sender);
+                    SearchSocket.SendTo(Printer.SearchReply(), Sender);
                 }
             }
         }
@@ -104,6 +90,31 @@ namespace VelneVex.Stubs
             S.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             S.Bind(new IPEndPoint(Address, StandInPrinters.UdpPort));
             return S;
+        }
+
+        /// <summary>
+        /// Hands each datagram that S receives to Handle, on a thread of its own, until S closes.
+        /// </summary>
+        public static void Listen(Socket S, Action<byte[], int, EndPoint> Handle)
+        {
+            new Thread(() =>
+            {
+                byte[] Buf = new byte[1024];
+                EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
+                while (true)
+                {
+                    int Len;
+                    try
+                    {
+                        Len = S.ReceiveFrom(Buf, ref Sender);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    Handle(Buf, Len, Sender);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -175,7 +186,13 @@ namespace VelneVex.Stubs
             Tcp.Start();
             Socket U = Udp;
             TcpListener T = Tcp;
-            new Thread(() => UdpLoop(U)) { IsBackground = true }.Start();
+            Listen(U, (Buf, Len, Sender) =>
+            {
+                lock (this)
+                {
+                    Handle(U, Buf, Len, Sender);
+                }
+            });
             new Thread(() => TcpLoop(T)) { IsBackground = true }.Start();
         }
 
@@ -186,28 +203,6 @@ namespace VelneVex.Stubs
                 Udp.Close();
                 Tcp.Stop();
                 Udp = null;
-            }
-        }
-
-        private void UdpLoop(Socket S)
-        {
-            byte[] Buf = new byte[1024];
-            EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
-            while (true)
-            {
-                int Len;
-                try
-                {
-                    Len = S.ReceiveFrom(Buf, ref Sender);
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                lock (this)
-                {
-                    Handle(S, Buf, Len, Sender);
-                }
             }
         }
 

@@ -78,23 +78,12 @@ namespace VelneVex.Tests
             {
                 using (Socket Fake = StandInPrinter.OpenUdp(IPAddress.Any))
                 {
-                    new Thread(() =>
+                    StandInPrinter.Listen(Fake, (Buf, Len, Sender) =>
                     {
-                        byte[] Buf = new byte[512];
-                        EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
-                        try
-                        {
-                            while (true)
-                            {
-                                Fake.ReceiveFrom(Buf, ref Sender);
-                                Thread.Sleep(200);
-                                Fake.SendTo(Late.SearchReply(), Sender);
-                                Answered++;
-                            }
-                        }
-                        catch (SocketException) { }
-                        catch (ObjectDisposedException) { }
-                    }).Start();
+                        Thread.Sleep(200);
+                        Fake.SendTo(Late.SearchReply(), Sender);
+                        Answered++;
+                    });
                     Window.Search();
                     Assert.True(WaitFor(() => Answered >= 3), "no heartbeat");
                     Thread.Sleep(3500);
@@ -266,15 +255,11 @@ namespace VelneVex.Tests
         {
             using (Socket Fake = StandInPrinter.OpenUdp(IPAddress.Any))
             {
-                new Thread(() =>
+                StandInPrinter.Listen(Fake, (Buf, Len, Sender) =>
                 {
-                    byte[] Buf = new byte[512];
-                    EndPoint Sender = new IPEndPoint(IPAddress.Any, 0);
-                    Fake.ReceiveFrom(Buf, ref Sender);
-                    int Len = 0;
                     Protocol.PackFrame(0x20, new byte[10], 10, ref Buf, ref Len);
                     Fake.SendTo(Buf, Len, SocketFlags.None, Sender);
-                }).Start();
+                });
                 Window.Click("toolStripButton_Search");
                 Assert.Equal("未找到任何打印机", Window.AnswerMessageBox());
                 Assert.Empty(Window.Rows());
