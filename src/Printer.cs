@@ -273,7 +273,8 @@ namespace VelneVex {
       int FrameLen = 0;
       Communication CommunicationInstance = new Communication();
 
-      SetSearchStatus(Search_Status.Search_Idle);
+      // Searching from the broadcast on, so the toolbar is refused before the first reply too.
+      SetSearchStatus(Search_Status.Search_Ing);
 
       ParaLen = 0;
       Protocol.PackFrame(para,ParaBuf,ParaLen,ref BufTx,ref FrameLen);

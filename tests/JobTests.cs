@@ -269,16 +269,17 @@ namespace VelneVex.Tests
         [Fact]
         public void ToolbarRefusesWhileASearchOrAReSearchIsPending()
         {
+            // Refused before any printer has answered.
+            Window.Click("toolStripButton_Search");
+            Window.Click("toolStripButton_Search");
+            Assert.Equal("正在搜索中,请搜索完成后再操作!", Window.AnswerMessageBox());
+            Window.Click("toolStripButton_Settings");
+            Assert.Equal("请等待搜索完成!", Window.AnswerMessageBox());
+            Assert.Equal("未找到任何打印机", Window.AnswerMessageBox());
+
             using (new StandInPrinters("127.0.0.11"))
             {
-                Window.Click("toolStripButton_Search");
-                Assert.True(WaitFor(() => Printer.GetSearchStatus() == Search_Status.Search_Ing));
-                Window.Click("toolStripButton_Search");
-                Assert.Equal("正在搜索中,请搜索完成后再操作!", Window.AnswerMessageBox());
-                Window.Click("toolStripButton_Settings");
-                Assert.Equal("请等待搜索完成!", Window.AnswerMessageBox());
-                Window.WaitForSearchEnd();
-
+                Window.Search();
                 Window.Select(0);
                 Window.Click("toolStripButton_Settings");
                 Form_Settings_A Dialog = Window.WaitForForm<Form_Settings_A>();
