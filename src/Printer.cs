@@ -37,6 +37,7 @@ namespace VelneVex {
     
     private static System.Threading.Timer TimerSearch;
     private static System.Threading.Timer TimerHeart;
+    private static IAsyncResult HeartResult;
 
 
     private delegate void FuncHandler(Communication CommunicationInstance,ref NetPara[] NetParaArray);
@@ -688,7 +689,7 @@ namespace VelneVex {
             HeartTimeOutFlag = 0;
             TimerHeart.Change(3000, 3000);
 
-            IAsyncResult result = heart.BeginInvoke(CommunicationInstance, ref NetParaArray, heartCallback, heart);
+            HeartResult = heart.BeginInvoke(CommunicationInstance, ref NetParaArray, heartCallback, heart);
         }
 
         /// <summary>
@@ -704,9 +705,13 @@ namespace VelneVex {
         public static void EndHeartPrinter(ref NetPara[] NetParaArray)
         {
             // A due time of 0 makes the timer fire right away, which sets the flag that ends
-            // Heart. The short sleep gives it a chance to run before the entries are cleared.
+            // Heart. Waiting for the round to finish keeps it from writing into the entries, or
+            // setting its End status, after they are cleared.
             TimerHeart.Change(0, 0);
-            Thread.Sleep(10);
+            if (HeartResult != null)
+            {
+                HeartResult.AsyncWaitHandle.WaitOne();
+            }
             for (int i = 0; i < NetParaArray.Length; ++i)
             {
                 NetParaArray[i].Clear();
