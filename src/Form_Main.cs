@@ -17,6 +17,7 @@ namespace VelneVex
         private int NetParaArrayIndex = 0;
         private System.Threading.Timer TimerHeart;
         private System.Threading.Timer TimerDelay;
+        private SynchronizationContext UiContext;
         private bool DelayTimeoutFlag = true;
         public Attribute AttributeInstance = new Attribute();
         private ToolTip Tips = new ToolTip();
@@ -24,10 +25,9 @@ namespace VelneVex
         public Form_Main()
         {
             InitializeComponent();
-            // Timer callbacks run on thread-pool threads and update the list, picture box and
-            // labels directly. This turns off the check that would otherwise throw on those
-            // cross-thread calls.
-            CheckForIllegalCrossThreadCalls = false;
+            // Timer callbacks and the search and heartbeat events run on other threads. They hand
+            // their work to this window's thread through its context before they touch a control.
+            UiContext = SynchronizationContext.Current;
             
             for (int i = 0; i < Printer_Max_Num; i++)
             {
@@ -107,6 +107,12 @@ namespace VelneVex
         {
             int i;
 
+            if (InvokeRequired)
+            {
+                UiContext.Post(HeartTimerCallback, Arg);
+                return;
+            }
+
             // Search and heartbeat both write into NetParaArray, so no heartbeat is sent while a
             // search is in progress.
             if (Printer.GetSearchStatus() != Search_Status.Search_Idle)
@@ -138,6 +144,12 @@ namespace VelneVex
         /// </summary>
         private void DelayTimerCallback(object Arg)
         {
+            if (InvokeRequired)
+            {
+                UiContext.Post(DelayTimerCallback, Arg);
+                return;
+            }
+
             HeartTimerStart();
             // The flag must be true before the click, because the Search handler refuses to start
             // while it is false.
@@ -153,6 +165,13 @@ namespace VelneVex
         private void SearchPrinterCallback(object sender, EventArgs e)
         {
             int i = 0;
+
+            if (InvokeRequired)
+            {
+                // Send waits, so each reply is moved before the search reports its end.
+                UiContext.Send(Arg => SearchPrinterCallback(sender, e), null);
+                return;
+            }
             
             if (Printer.GetSearchStatus() == Search_Status.Search_Ing)
             {
@@ -213,6 +232,20 @@ namespace VelneVex
             int[] Temp = new int[Printer_Max_Num];
             int[] TempIndex = new int[Printer_Max_Num];
             Printer[] TempPrinter = new Printer[Printer_Max_Num];
+
+            if (InvokeRequired)
+            {
+                // Post does not wait: EndHeartPrinter may hold this window's thread until the
+                // round has ended.
+                UiContext.Post(Arg => HeartPrinterCallback(sender, e), null);
+                return;
+            }
+
+            // A round that EndHeartPrinter ended is Idle again and leaves the list as it is.
+            if (Printer.GetHeartStatus() != Heart_Status.Heart_End)
+            {
+                return;
+            }
             Printer.SetHeartStatus(Heart_Status.Heart_Idle);
             
             for (i = 0; i < Printer_Max_Num; i++)

@@ -46,7 +46,10 @@ namespace VelneVex.Tests
         {
             using (new StandInPrinters("127.0.0.11", "127.0.0.12"))
             {
-                Window.Search();
+                Window.Click("toolStripButton_Search");
+                // The replies come while the window's thread is busy: the list waits for it.
+                Assert.Equal(0, Window.Read(() => { Thread.Sleep(1000); return Window.Main.listView_Device.Items.Count; }));
+                Window.WaitForSearchEnd();
                 string[][] Rows = Window.Rows();
                 Assert.Equal(2, Rows.Length);
                 Assert.Equal(new[] { "1", "网络打印机1", "热敏票据打印机", "127.0.0.11", "9100", "0:1A:2B:3C:4D:1", "关", "V1.1", "FW-0001" }, Rows[0]);
