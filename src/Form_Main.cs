@@ -218,7 +218,7 @@ namespace VelneVex
         /// <summary>
         /// Runs when a heartbeat round ends. It rebuilds the list so that surviving printers are
         /// packed into the lowest slots and the selected rows stay selected. Temp marks each old
-        /// slot as -1 (empty or gone), 0 (alive) or 1 (selected), and TempIndex packs those marks.
+        /// slot as -1 (empty or gone), 0 (alive) or 1 (alive and selected), and TempIndex packs those marks.
         /// Example: slots 0, 1 and 2 are valid, slot 1 no longer answers, and row "3" is selected.
         /// Then Temp starts [0, -1, 1] and TempIndex starts [0, 1], so the new rows are "1" and
         /// "2", with "2" selected.
@@ -274,8 +274,12 @@ namespace VelneVex
                         foreach (int index in listView_Device.SelectedIndices)
                         {
                             // The row text is its slot number plus one, as written by AddItem, so
-                            // subtracting one gives the slot in the list before the rebuild.
-                            Temp[int.Parse(listView_Device.Items[index].Text) - 1] = 1;
+                            // subtracting one gives the slot in the list before the rebuild. Only
+                            // a printer that still answers keeps its mark; a gone one stays -1.
+                            if (ReFlag && int.Parse(listView_Device.Items[index].Text) - 1 == i)
+                            {
+                                Temp[i] = 1;
+                            }
                         }
                     }
                 }

@@ -60,14 +60,16 @@ namespace VelneVex.Tests
         [Fact]
         public void HeartbeatDropsAPrinterThatStopsAnsweringAndKeepsTheSelection()
         {
-            using (StandInPrinters Printers = new StandInPrinters("127.0.0.11", "127.0.0.12"))
+            using (StandInPrinters Printers = new StandInPrinters("127.0.0.11", "127.0.0.12", "127.0.0.13"))
             {
                 Window.Search();
-                Window.Select(1);
+                Window.Select(0);
+                Window.Select(2);
                 Printers.Printers[0].Stop();
-                Assert.True(WaitFor(() => Window.Rows().Length == 1), "the row stayed");
-                Assert.Equal(new[] { "1", "127.0.0.12" }, new[] { Window.Rows()[0][0], Window.Rows()[0][3] });
-                Assert.True(Window.Read(() => Window.Main.listView_Device.Items[0].Selected));
+                Assert.True(WaitFor(() => Window.Rows().Length == 2), "the row stayed");
+                Assert.Equal(new[] { "1", "127.0.0.12", "2", "127.0.0.13" }, new[] { Window.Rows()[0][0], Window.Rows()[0][3], Window.Rows()[1][0], Window.Rows()[1][3] });
+                // The gone printer's selection goes with it and moves to no other row.
+                Assert.Equal(new[] { false, true }, Window.Read(() => Window.Main.listView_Device.Items.Cast<ListViewItem>().Select(Item => Item.Selected).ToArray()));
             }
         }
 
