@@ -54,12 +54,12 @@ namespace VelneVex
 
 
             // The three group boxes share one position, so exactly one should be visible at a
-            // time.
-            groupBox_DHCPA.Visible = false;
+            // time: the one of the checked mode.
+            groupBox_DHCPA.Visible = radioButton_DHCPA.Checked;
 
             groupBox_RestoreA.Visible = false;
 
-            groupBox_TCPIPA.Visible = true;
+            groupBox_TCPIPA.Visible = !radioButton_DHCPA.Checked;
         }
 
         private void radioButton_RestoreA_CheckedChanged(object sender, EventArgs e)
@@ -108,8 +108,8 @@ namespace VelneVex
             bool InputCheck = false;
 
             
-            // Data input check
-            InputCheck = InputDataCheck();
+            // Data input check; a factory restore sends no address, so it needs none.
+            InputCheck = radioButton_RestoreA.Checked || InputDataCheck();
             // Nothing is sent and the dialog stays open when a check fails.
             if ( InputCheck == false )
             {
