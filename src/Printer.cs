@@ -172,16 +172,16 @@ namespace VelneVex {
       ParaIndex = ParaIndex + 1;
       Array.Copy(RecvFrame,ParaIndex,ParaBuf,0,30);
       // Each text field is a fixed 30 bytes. Padding bytes are kept in the string.
-      NetParaInstance.MachineName = Encoding.GetEncoding("GBK").GetString(ParaBuf);
+      NetParaInstance.MachineName = Encoding.GetEncoding("GBK").GetString(ParaBuf,0,30);
       ParaIndex = ParaIndex + 30;
       Array.Copy(RecvFrame,ParaIndex,ParaBuf,0,30);
-      NetParaInstance.MachineType = Encoding.GetEncoding("GBK").GetString(ParaBuf);
+      NetParaInstance.MachineType = Encoding.GetEncoding("GBK").GetString(ParaBuf,0,30);
       ParaIndex = ParaIndex + 30;
       Array.Copy(RecvFrame,ParaIndex,ParaBuf,0,30);
-      NetParaInstance.MachineVesion = Encoding.GetEncoding("GBK").GetString(ParaBuf);
+      NetParaInstance.MachineVesion = Encoding.GetEncoding("GBK").GetString(ParaBuf,0,30);
       ParaIndex = ParaIndex + 30;
       Array.Copy(RecvFrame,ParaIndex,ParaBuf,0,30);
-      NetParaInstance.FirmwareVesion = Encoding.GetEncoding("GBK").GetString(ParaBuf);
+      NetParaInstance.FirmwareVesion = Encoding.GetEncoding("GBK").GetString(ParaBuf,0,30);
       ParaIndex = ParaIndex + 30;
 
       NetParaInstance.SetValidFlag(true);
