@@ -297,6 +297,8 @@ namespace VelneVex {
 
         public static void Searchcallback(IAsyncResult ar){
       FuncHandler search = ar.AsyncState as FuncHandler;
+      NetPara[] npa = new NetPara[10];
+      search.EndInvoke(ref npa, ar);
     }
 
             public void PrintTest()
