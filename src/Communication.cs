@@ -31,7 +31,7 @@ namespace VelneVex
         }
 
         /// <summary>
-        /// Closes the UDP socket whenever it exists, but shuts down the TCP socket only if it is
+        /// Closes each socket whenever it exists, and shuts down the TCP socket first if it is
         /// still connected.
         /// </summary>
         public void Release()
@@ -43,6 +43,9 @@ namespace VelneVex
             if (TcpSocket != null && TcpSocket.Connected==true)
             {
                 TcpSocket.Shutdown(SocketShutdown.Both);
+            }
+            if (TcpSocket != null)
+            {
                 TcpSocket.Close();
             }
         }
