@@ -218,7 +218,8 @@ namespace VelneVex
         /// <summary>
         /// Runs when a heartbeat round ends. It rebuilds the list so that surviving printers are
         /// packed into the lowest slots and the selected rows stay selected. Temp marks each old
-        /// slot as -1 (empty or gone), 0 (alive) or 1 (alive and selected), and TempIndex packs those marks.
+        /// slot as -1 (empty or gone), 0 (alive) or 1 (alive and selected), and TempIndex packs
+        /// those marks.
         /// Example: slots 0, 1 and 2 are valid, slot 1 no longer answers, and row "3" is selected.
         /// Then Temp starts [0, -1, 1] and TempIndex starts [0, 1], so the new rows are "1" and
         /// "2", with "2" selected.
