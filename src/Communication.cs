@@ -149,7 +149,7 @@ namespace VelneVex
             return 0;
         }
 
-        public int UcpConnect()
+        public int UdpConnect()
         {
             try
             {

@@ -441,7 +441,7 @@ namespace VelneVex {
         return ;
       }
 
-      ComState = CommunicationInstance.UcpConnect();
+      ComState = CommunicationInstance.UdpConnect();
       if (ComState != 0) {
         CommunicationInstance.Release();
         return ;
@@ -498,7 +498,7 @@ namespace VelneVex {
         return ;
       }
 
-      ComState = CommunicationInstance.UcpConnect();
+      ComState = CommunicationInstance.UdpConnect();
       if (ComState != 0) {
         CommunicationInstance.Release();
         return ;
