@@ -75,7 +75,7 @@ namespace VelneVex
                 // Any address and port 0 make a placeholder that ReceiveFrom overwrites with the
                 // sender's address.
                 UdpRemoteIP_Port = new IPEndPoint(IPAddress.Any, 0);
-                UdpRemoteEndPoint = (EndPoint)UdpRemoteIP_Port;
+                UdpRemoteEndPoint = UdpRemoteIP_Port;
 
             }
             catch (Exception Error)
@@ -101,7 +101,7 @@ namespace VelneVex
                 UdpSocket.Blocking = true;
                 UdpBroadIP_Port = new IPEndPoint(IpAddr, BroadPort);
                 UdpRemoteIP_Port = new IPEndPoint(IPAddress.Any, 0);
-                UdpRemoteEndPoint = (EndPoint)UdpRemoteIP_Port;
+                UdpRemoteEndPoint = UdpRemoteIP_Port;
             }
             catch (Exception Error)
             {
