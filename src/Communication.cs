@@ -216,8 +216,6 @@ namespace VelneVex
         {
             try
             {
-                // This value is overwritten on the next line by the real count from ReceiveFrom.
-                RecvLen=UdpSocket.Available;
             RecvLen=UdpSocket.ReceiveFrom(RecvBuffer, ref UdpRemoteEndPoint);
         }
         catch
@@ -247,11 +245,8 @@ namespace VelneVex
             int i = 0;
             int Count=0;
             IPAddress[] Address=GetLocalIp();
-            IPAddress IpAddr = DstIp;
-            String PtString;
-            string ch=IpAddr.ToString();
-            PtString=ch;
-            Count=ch.LastIndexOf('.') + 1;
+            String PtString=DstIp.ToString();
+            Count=PtString.LastIndexOf('.') + 1;
 
             for (i = 0; i < Address.Length; i++)
             {
@@ -281,11 +276,8 @@ namespace VelneVex
             int i = 0;
             int Count = 0;
             IPAddress[] Address = GetLocalIp();
-            IPAddress IpAddr = DstIp;
-            String PtString;
-            string ch = IpAddr.ToString();
-            PtString = ch;
-            Count = ch.LastIndexOf('.') + 1;
+            String PtString = DstIp.ToString();
+            Count = PtString.LastIndexOf('.') + 1;
 
             for (i = 0; i < Address.Length; i++)
             {

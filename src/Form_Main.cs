@@ -39,12 +39,10 @@ namespace VelneVex
             // attached.
             Printer.HeartPrinterCallback += new EventHandler(HeartPrinterCallback);
             Printer.SearchPrinterCallback += new EventHandler(SearchPrinterCallback);
-            TimerCallback tc = new TimerCallback(HeartTimerCallback);
             // Due time and period of -1 create the timer stopped; it only runs after Change is
             // called.
-            TimerHeart = new System.Threading.Timer(tc, null, -1, -1);
-            TimerCallback tc1 = new TimerCallback(DelayTimerCallback);
-            TimerDelay = new System.Threading.Timer(tc1, null, -1, -1);
+            TimerHeart = new System.Threading.Timer(HeartTimerCallback, null, -1, -1);
+            TimerDelay = new System.Threading.Timer(DelayTimerCallback, null, -1, -1);
         }
 
         private void Form_Main_Load(object sender, EventArgs e)
@@ -340,8 +338,7 @@ namespace VelneVex
         /// </summary>
         public void AddItem(int PrinterIndex, ref NetPara ParaInstance)
         {
-            string ss = (PrinterIndex + 1).ToString();
-            ListViewItem li = new ListViewItem(ss);
+            ListViewItem li = new ListViewItem((PrinterIndex + 1).ToString());
 
             li.SubItems.Add(ParaInstance.MachineName);
             li.SubItems.Add(ParaInstance.MachineType);

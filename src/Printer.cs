@@ -50,12 +50,10 @@ namespace VelneVex {
     public Printer(Form_Main Arg_MainForm){
       MainForm = Arg_MainForm;
 
-      System.Threading.TimerCallback callback = new System.Threading.TimerCallback(TimerSearchCallback);
       // Created stopped. Search and heartbeat arm the timer themselves.
-      TimerSearch = new System.Threading.Timer(callback,null,Timeout.Infinite,Timeout.Infinite);
+      TimerSearch = new System.Threading.Timer(TimerSearchCallback,null,Timeout.Infinite,Timeout.Infinite);
 
-      System.Threading.TimerCallback heartcallback = new System.Threading.TimerCallback(TimerHeartCallback);
-      TimerHeart = new System.Threading.Timer(heartcallback,null,Timeout.Infinite,Timeout.Infinite);
+      TimerHeart = new System.Threading.Timer(TimerHeartCallback,null,Timeout.Infinite,Timeout.Infinite);
     }
 
     /// <summary>
@@ -165,8 +163,7 @@ namespace VelneVex {
       NetParaInstance.MaskAddr = BytesToIpString(ParaBuf,4);
       ParaIndex = ParaIndex + 4;
         // The port is big-endian, e.g. bytes 0x23,0x8C give 9100.
-        int tmp = RecvFrame[ParaIndex] * 256 + RecvFrame[ParaIndex + 1];
-        NetParaInstance.Port = tmp.ToString();
+        NetParaInstance.Port = (RecvFrame[ParaIndex] * 256 + RecvFrame[ParaIndex + 1]).ToString();
       ParaIndex = ParaIndex + 2;
       NetParaInstance.DHCPSwitch = Convert.ToString(RecvFrame[ParaIndex]); 
       ParaIndex = ParaIndex + 1;
@@ -240,7 +237,7 @@ namespace VelneVex {
             SearchPrinterCallback(new object(),new EventArgs());
           }
         }
-        catch(Exception e) {
+        catch(Exception) {
         }
 
       }
@@ -286,13 +283,11 @@ namespace VelneVex {
 
       FuncHandler search = Search;
 
-      AsyncCallback searchCallback = Searchcallback;
-
       //使用一个定时器实现搜索超时功能，实现方式：接收数据时判断定时器是否到时，
       //若到时则弃之退出函数，否则继续接收。搜索开始启动定时器
       TimerSearch.Change(5000,5000);
         
-      IAsyncResult result = search.BeginInvoke(CommunicationInstance,ref NetParaArray,searchCallback,search);
+      search.BeginInvoke(CommunicationInstance,ref NetParaArray,Searchcallback,search);
     }
 
         public static void Searchcallback(IAsyncResult ar){
@@ -305,7 +300,6 @@ namespace VelneVex {
             {
                 Int32 ComState = 0;
                 byte[] ParaBuf = new byte[100];
-                byte[] sh = new byte[100];//测试参数
                 int ParaLen = 0;
                 byte[] BufTx = new byte[512];
                 int FrameLen = 0;
@@ -326,7 +320,7 @@ namespace VelneVex {
 
 
                 // Command 0x24 carries no parameters.
-                Protocol.PackFrame(0x24,sh,ParaLen,ref BufTx,ref FrameLen);
+                Protocol.PackFrame(0x24,ParaBuf,ParaLen,ref BufTx,ref FrameLen);
 
                 ComState = CommunicationInstance.TcpInit(DstIp);
                 if (ComState != 0) {
@@ -471,7 +465,6 @@ namespace VelneVex {
     public void FactoryRestore(){
       int ComState = 0;
       byte[] ParaBuf = new byte[100];
-      byte[] TmpBuf = new byte[100];
       int ParaLen = 0;
       byte[] BufTx = new byte[512];
       int FrameLen = 0;
@@ -479,7 +472,6 @@ namespace VelneVex {
       int RecvFrameLen = 0;
       IPAddress DstIp;  //保存打印机地址
       Communication CommunicationInstance = new Communication();
-      Protocol Protocol = new Protocol();
 
       //地址校验
       DstIp = IPAddress.Parse(NetParaInstance.IPAddr);
@@ -491,7 +483,7 @@ namespace VelneVex {
       ParaLen = 0;
 
       // Command 0x23 carries no parameters.
-      Protocol.PackFrame(0x23,TmpBuf,ParaLen,ref BufTx,ref FrameLen);
+      Protocol.PackFrame(0x23,ParaBuf,ParaLen,ref BufTx,ref FrameLen);
       ComState = CommunicationInstance.UdpInit(DstIp);
       if (ComState != 0) {
                 CommunicationInstance.Release();
@@ -550,7 +542,6 @@ namespace VelneVex {
             }
             else
             {
-                int tmp = 0;
                 ParaIndex = FrameNum + 5;     //指向返回帧中参数的首地址 offset of response frame's parameters
                 if (RecvFrameLen > RecvFrame.Length || ParaIndex + SearchParaLen > RecvFrameLen)
                 {
@@ -569,8 +560,7 @@ namespace VelneVex {
                 Array.Copy(RecvFrame, ParaIndex, ParaBuf, 0, 4);
                 MaskAddr = BytesToIpString(ParaBuf, 4);
                 ParaIndex = ParaIndex + 4;
-                tmp = RecvFrame[ParaIndex] * 256 + RecvFrame[ParaIndex + 1];
-                Port = tmp.ToString();
+                Port = (RecvFrame[ParaIndex] * 256 + RecvFrame[ParaIndex + 1]).ToString();
                 ParaIndex = ParaIndex + 2;
                 DHCPSwitch = Convert.ToString(RecvFrame[ParaIndex]);
 
@@ -636,7 +626,7 @@ namespace VelneVex {
                     HandleSeachPrinterResult(ref RecvFrame, RecvFrameLen, ref NetParaArray[NetParaArrayIndex++]);
                     HeartStatus = Heart_Status.Heart_Ing;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
 
@@ -684,14 +674,12 @@ namespace VelneVex {
 
             FuncHandler heart = Heart;
 
-            AsyncCallback heartCallback = HeartCallback;
-
             //使用一个定时器实现搜索超时功能，实现方式：接收数据时判断定时器是否到时，
             //若到时则弃之退出函数，否则继续接收。搜索开始启动定时器
             HeartTimeOutFlag = 0;
             TimerHeart.Change(3000, 3000);
 
-            HeartResult = heart.BeginInvoke(CommunicationInstance, ref NetParaArray, heartCallback, heart);
+            HeartResult = heart.BeginInvoke(CommunicationInstance, ref NetParaArray, HeartCallback, heart);
         }
 
         /// <summary>
