@@ -39,10 +39,10 @@ namespace VelneVex
             // attached.
             Printer.HeartPrinterCallback += new EventHandler(HeartPrinterCallback);
             Printer.SearchPrinterCallback += new EventHandler(SearchPrinterCallback);
-            // Due time and period of -1 create the timer stopped; it only runs after Change is
-            // called.
-            TimerHeart = new System.Threading.Timer(HeartTimerCallback, null, -1, -1);
-            TimerDelay = new System.Threading.Timer(DelayTimerCallback, null, -1, -1);
+            // Due time and period of Timeout.Infinite create the timer stopped; it only runs after
+            // Change is called.
+            TimerHeart = new System.Threading.Timer(HeartTimerCallback, null, Timeout.Infinite, Timeout.Infinite);
+            TimerDelay = new System.Threading.Timer(DelayTimerCallback, null, Timeout.Infinite, Timeout.Infinite);
         }
 
         private void Form_Main_Load(object sender, EventArgs e)
@@ -73,7 +73,7 @@ namespace VelneVex
 
         private void HeartTimerStop()
         {
-            TimerHeart.Change(-1, -1);
+            TimerHeart.Change(Timeout.Infinite, Timeout.Infinite);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace VelneVex
 
         private void DelayTimerStop()
         {
-            TimerDelay.Change(-1, -1);
+            TimerDelay.Change(Timeout.Infinite, Timeout.Infinite);
         }
 
         private void HeartTimerCallback(object Arg)

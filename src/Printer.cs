@@ -292,7 +292,7 @@ namespace VelneVex {
 
         public static void Searchcallback(IAsyncResult ar){
       FuncHandler search = ar.AsyncState as FuncHandler;
-      NetPara[] npa = new NetPara[10];
+      NetPara[] npa = new NetPara[Form_Main.Printer_Max_Num];
       search.EndInvoke(ref npa, ar);
     }
 
@@ -689,7 +689,7 @@ namespace VelneVex {
         public static void HeartCallback(IAsyncResult ar)
         {
             FuncHandler search = ar.AsyncState as FuncHandler;
-            NetPara[] npa = new NetPara[10];
+            NetPara[] npa = new NetPara[Form_Main.Printer_Max_Num];
             search.EndInvoke(ref npa, ar);
         }
         public static void EndHeartPrinter(ref NetPara[] NetParaArray)
