@@ -688,9 +688,9 @@ namespace VelneVex {
         /// </summary>
         public static void HeartCallback(IAsyncResult ar)
         {
-            FuncHandler search = ar.AsyncState as FuncHandler;
+            FuncHandler heart = ar.AsyncState as FuncHandler;
             NetPara[] npa = new NetPara[Form_Main.Printer_Max_Num];
-            search.EndInvoke(ref npa, ar);
+            heart.EndInvoke(ref npa, ar);
         }
         public static void EndHeartPrinter(ref NetPara[] NetParaArray)
         {
