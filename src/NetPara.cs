@@ -1,5 +1,3 @@
-using System.Data.OleDb;
-
 namespace VelneVex
 {
     public class NetPara
