@@ -385,14 +385,7 @@ namespace VelneVex
                 }
             }
 
-            if (i == Printer_Max_Num)
-            {
-                return false;
-            }
-            else
-            {
-                return false;
-            } 
+            return false;
         }
 
         /// <summary>
