@@ -291,9 +291,8 @@ namespace VelneVex {
     }
 
         public static void Searchcallback(IAsyncResult ar){
-      FuncHandler search = ar.AsyncState as FuncHandler;
-      NetPara[] npa = new NetPara[Form_Main.Printer_Max_Num];
-      search.EndInvoke(ref npa, ar);
+      // The search's async call ends the way a heartbeat's does.
+      HeartCallback(ar);
     }
 
             public void PrintTest()
@@ -688,9 +687,9 @@ namespace VelneVex {
         /// </summary>
         public static void HeartCallback(IAsyncResult ar)
         {
-            FuncHandler heart = ar.AsyncState as FuncHandler;
+            FuncHandler handler = ar.AsyncState as FuncHandler;
             NetPara[] npa = new NetPara[Form_Main.Printer_Max_Num];
-            heart.EndInvoke(ref npa, ar);
+            handler.EndInvoke(ref npa, ar);
         }
         public static void EndHeartPrinter(ref NetPara[] NetParaArray)
         {
